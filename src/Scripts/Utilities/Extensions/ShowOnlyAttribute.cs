@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace LANNOLIX.Extensions.Editor
+{
+    public class ShowOnlyAttribute : PropertyAttribute
+    {
+    }
+}

@@ -288,6 +288,19 @@ namespace LANNOLIX.Extensions
         #endregion IsNullOrEmpty
         
         /// <summary>
+        /// Simple extension function to determine if value is equal to at least one of the input
+        /// other value or any other value in the given array
+        /// </summary>
+        /// <param name="value">Value in which we compare to all otherValues</param>
+        /// <param name="otherValues">An array of inputed "otherValues"</param>
+        /// <typeparam name="T">Type of the compared values</typeparam>
+        /// <returns>True if value does equal any otherValues, returns false if value is NOT equal to any otherValues</returns>
+        public static bool IsEqualToOneOfThese<T>(this T value, params T[] otherValues)
+        {
+            return otherValues.Contains(value);
+        }
+        
+        /// <summary>
         /// Simple extension function to determine if value is NOT equal to at least one of the input 
         /// other value or any other value in the given array
         /// </summary>

@@ -35,6 +35,11 @@ namespace UnityEditor
         public virtual void OnGUI(UnityEngine.Rect position, SerializedProperty property, UnityEngine.GUIContent label)
         {
         }
+
+        public virtual float GetPropertyHeight(SerializedProperty property, UnityEngine.GUIContent label)
+        {
+            return 0f;
+        }
     }
 
     public static class EditorGUI
@@ -42,6 +47,11 @@ namespace UnityEditor
         public static bool PropertyField(UnityEngine.Rect position, SerializedProperty property, UnityEngine.GUIContent label, bool includeChildren)
         {
             return false;
+        }
+
+        public static float GetPropertyHeight(SerializedProperty property, UnityEngine.GUIContent label, bool includeChildren)
+        {
+            return 0f;
         }
     }
 }

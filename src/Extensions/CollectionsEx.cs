@@ -391,7 +391,7 @@ namespace LANNOLIX.Extensions
         /// <summary>
         /// This returns a random, fully opaque Color object with random hue, saturation and brightness.
         /// </summary>
-        public static Color32 random => (Color32) UnityEngine.Random.ColorHSV(0f, 1f, 0f, 1f, 0f, 1f, 1f, 1f);
+        public static Color32 random => UnityEngine.Random.ColorHSV(0f, 1f, 0f, 1f, 0f, 1f, 1f, 1f);
         public static readonly Color32 logDefault = new Color32(255,255,255,255);
         
         private static int randomBasicColorCounter = -1;

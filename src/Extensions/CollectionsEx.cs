@@ -315,7 +315,6 @@ namespace LANNOLIX.Extensions
         
         public static bool HasStringKey(this Hashtable table, string stringKey)
         {
-            bool hasStringKey = false;
             string lowerStringKey = stringKey.ToLower();
             foreach (DictionaryEntry v in table)
             {
@@ -326,12 +325,11 @@ namespace LANNOLIX.Extensions
                 }
             }
 
-            return hasStringKey;
+            return false;
         }
         
         public static bool HasStringKey(this Hashtable table, string stringKey, out string stringValue)
         {
-            bool hasStringKey = false;
             string lowerStringKey = stringKey.ToLower();
             foreach (DictionaryEntry v in table)
             {
@@ -343,7 +341,7 @@ namespace LANNOLIX.Extensions
                 }
             }
             stringValue = "No String Key Found!";
-            return hasStringKey;
+            return false;
         }
         
         
@@ -413,8 +411,7 @@ namespace LANNOLIX.Extensions
         
         public static float[] ToFloatArray(this Color color)
         {
-            var myColor = new float[] { color.r, color.g, color.b, color.a };
-            return myColor;
+            return new float[] { color.r, color.g, color.b, color.a };
         }
         /// <summary>
         /// Creates a new Color object from the passed in Hex color string.

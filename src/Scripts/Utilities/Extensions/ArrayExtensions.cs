@@ -19,8 +19,6 @@ namespace LANNOLIX.Extensions
                 return array[array.Length - 1];
             }
 
-            array.ClampIndex(0);
-
             return default(TArr);
         }
     }

@@ -316,9 +316,9 @@ namespace LANNOLIX.Extensions
         public static bool HasStringKey(this Hashtable table, string stringKey)
         {
             string lowerStringKey = stringKey.ToLower();
-            foreach (DictionaryEntry v in table)
+            foreach (DictionaryEntry entry in table)
             {
-                string entryKeyString = v.Key?.ToString()?.ToLower();
+                string entryKeyString = entry.Key?.ToString()?.ToLower();
                 if (entryKeyString.IsNotNullOrEmpty() && entryKeyString == lowerStringKey)
                 {
                     return true;
@@ -331,12 +331,12 @@ namespace LANNOLIX.Extensions
         public static bool HasStringKey(this Hashtable table, string stringKey, out string stringValue)
         {
             string lowerStringKey = stringKey.ToLower();
-            foreach (DictionaryEntry v in table)
+            foreach (DictionaryEntry entry in table)
             {
-                string entryKeyString = v.Key?.ToString()?.ToLower();
+                string entryKeyString = entry.Key?.ToString()?.ToLower();
                 if (entryKeyString.IsNotNullOrEmpty() && entryKeyString == lowerStringKey)
                 {
-                    stringValue = v.Value?.ToString();
+                    stringValue = entry.Value?.ToString();
                     return true;
                 }
             }
